@@ -15,12 +15,12 @@ namespace ExpressionStringEvaluator.Parser {
     internal class EvaluationVisitor<T> : LanguageBaseVisitor<object> {
         private readonly IEnumerable<IVariableProvider> providers;
         private readonly IEnumerable<IMethod> methods;
-        private readonly T context;
+        private readonly T evaluationContext;
 
         public EvaluationVisitor(IEnumerable<IVariableProvider> providers, IEnumerable<IMethod> methods, T context) {
             this.providers = providers;
             this.methods = methods;
-            this.context = context;
+            evaluationContext = context;
         }
 
         public override object VisitTextExpression(LanguageParser.TextExpressionContext context) => Join(context);
@@ -46,7 +46,7 @@ namespace ExpressionStringEvaluator.Parser {
                 return "";
             }
 
-            return provider is IVariableProvider<T> typed ? typed.Provide(this.context, key, arg) : provider.Provide(key, arg);
+            return provider is IVariableProvider<T> typed ? typed.Provide(evaluationContext, key, arg) : provider.Provide(key, arg);
         }
 
         public override object VisitFunction(LanguageParser.FunctionContext context) {
