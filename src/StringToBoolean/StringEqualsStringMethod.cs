@@ -14,11 +14,11 @@ namespace ExpressionStringEvaluator.Methods.StringToBoolean {
                 return string.Equals(strings[0], strings[1]);
             } else if (argCount == 3) {
                 
-                // Three arguments compare case-insensitively in the current culture, e.g. "ABC"
-                // equals "abc".
+                // The third argument names the StringComparison, e.g. "Ordinal"; an unknown name
+                // compares case-insensitively in the current culture, so "ABC" equals "abc".
                 StringComparison comparisonType = StringComparison.CurrentCultureIgnoreCase;
-                if ("CurrentCultureIgnoreCase".Equals(strings[2], StringComparison.CurrentCultureIgnoreCase)) {
-                    comparisonType = StringComparison.CurrentCultureIgnoreCase;
+                if (Enum.TryParse(strings[2], true, out StringComparison namedType)) {
+                    comparisonType = namedType;
                 }
                 return string.Equals(strings[0],strings[1], comparisonType);
             }

@@ -42,7 +42,7 @@ namespace ExpressionStringEvaluator.Tests {
         [InlineData("{ge(3, 3)} {gt(5, 3)} {lt(3, 3)} {le(2, 3)}", "true true false true")]
         [InlineData("{ifthen(true, yes)}|{ifthen(false, yes)}|{ifthenelse(false, yes, no)}", "yes||no")]
         [InlineData("{Count({items})} {First({items})} {First({Skip({items}, 2)})} {Count({Take({items}, 2)})}", "3 a c 2")]
-        [InlineData("{In(b, a, b)} {StringContains(abc, bc)} {StringEquals(ABC, abc)} {string.Equals(ABC, abc, x)} {IsNullOrEmpty(\"\")}", "true true false true true")]
+        [InlineData("{In(b, a, b)} {StringContains(abc, bc)} {StringEquals(ABC, abc)} {string.Equals(ABC, abc, x)} {StringEquals(ABC, abc, ordinal)} {IsNullOrEmpty(\"\")}", "true true false true false true")]
         [InlineData("{length(abc)}", 3)]
         [InlineData("{Lower(AB)} {Upper(ab)} [{Trim(\" a \")}] [{TrimStart(\" a \")}] [{TrimEnd(\" a \")}] {StringReplace(a-b, -, _)} {Substring(hello, 1, 3)}", "ab AB [a] [a ] [ a] a_b ell")]
         [InlineData("{UrlEncode(\"a b\")} {HttpUtility.UrlDecode(\"a%20b\")}", "a+b a b")]
