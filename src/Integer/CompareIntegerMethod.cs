@@ -44,7 +44,7 @@ namespace ExpressionStringEvaluator.Methods.Integer
     /// <summary>
     /// Strict comparison, so lt(3, 3) is false, while le(3, 3) is true.
     /// </summary>
-    public class LessThanEMethod : CompareIntegerMethodBase
+    public class LessThanMethod : CompareIntegerMethodBase
     {
         public override bool CanHandle(string method) => MethodHelpers.IsMethod(method, "lt", "LessThan");
 
