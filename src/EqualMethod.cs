@@ -22,7 +22,7 @@ namespace ExpressionStringEvaluator.Methods {
                 return false;
             }
 
-            // We need to cater for situation where users assign boolean vlaues to a variable as "true" and/or "false" and then compare
+            // We need to cater for situation where users assign boolean values to a variable as "true" and/or "false" and then compare
             if (first is String str && second is bool secondBool) return CompareBooleanAndString(secondBool, str);
             if (second is String str2 && first is bool firstBool) return CompareBooleanAndString(firstBool, str2);
             // An integer string matches the int it parses to, e.g. "42" equals 42; text that does
@@ -35,9 +35,9 @@ namespace ExpressionStringEvaluator.Methods {
             return first.Equals(second);
         }
         private static bool CompareIntAndString(int targetInt, string targetString) {
-            if (MethodHelpers.IsIntegerOrIntegerString(targetString, out var trueOrFalseBool))
+            if (MethodHelpers.IsIntegerOrIntegerString(targetString, out var stringInt))
             {
-                return targetInt == trueOrFalseBool;
+                return targetInt == stringInt;
             }
             return false;
         }
