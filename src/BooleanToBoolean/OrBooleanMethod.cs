@@ -8,7 +8,7 @@ namespace ExpressionStringEvaluator.Methods.BooleanToBoolean {
             // Arguments that are not booleans or boolean strings are ignored; the first true one
             // ends the loop.
             foreach (var arg in args) {
-                if (MethodHelpers.IsBooleanOrBooleanString(arg, out var boolValue) && (bool)boolValue) {
+                if (MethodHelpers.IsBooleanOrBooleanString(arg, out var boolValue) && boolValue) {
                     return true;
                 }
             }
