@@ -26,7 +26,7 @@ using Antlr4.Runtime.Dfa;
 [System.CLSCompliant(false)]
 public class LanguageBaseVisitor<Result> : AbstractParseTreeVisitor<Result>, ILanguageVisitor<Result> {
 	/// <summary>
-	/// Visit a parse tree produced by <see cref="LanguageParser.expression"/>.
+	/// Visit a parse tree produced by <see cref="LanguageParser.textExpression"/>.
 	/// <para>
 	/// The default implementation returns the result of calling
 	/// <see cref="AbstractParseTreeVisitor{Result}.VisitChildren(IRuleNode)"/> on <paramref name="context"/>.
